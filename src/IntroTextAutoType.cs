@@ -1,0 +1,31 @@
+/*
+ * Reveals a Text component's starting content one character at a time. It clears the text, then
+ * appends a character every 0.025 seconds, so 200 characters take 5 seconds.
+ */
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class IntroTextAutoType : MonoBehaviour {
+	Text text;
+	string tempString;
+	void Start()
+	{
+		text = gameObject.GetComponent<Text>();
+		tempString = text.text;
+		StartCoroutine(AutoType());
+	}
+	
+	IEnumerator AutoType()
+	{
+        int progress = 0;
+        text.text = string.Empty;
+
+        while (progress < tempString.Length)
+        {
+            text.text += tempString[progress];
+            progress++;
+            yield return new WaitForSeconds(.025f);
+        }
+	}
+}
