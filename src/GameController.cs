@@ -64,8 +64,12 @@ public class GameController : MonoBehaviour
     void StartingCharacter() 
     {
         // The character and its spawned object are stored in Util so other scripts can reach them.
+        // The one before, if any, leaves first.
+        Destroy(Util.currentCharacterObject);
         Util.currentCharacter = new Character();
         Util.currentCharacterObject = Instantiate(GetComponent<CharacterHolder>().GetRandomCharacter(Util.currentCharacter.gender));
+        Util.GetDialogManager().SetName(Util.currentCharacter.name);
+        Util.GetDialogManager().SetDialogText(Util.CurrentDialogue().text, true);
     }
 
     void Update() 

@@ -40,7 +40,7 @@ public static class Util {
     /// Seconds of game time per in-game hour; GameController multiplies it by hoursToWork to set
     /// the length of a day.
     /// </summary>
-    public static float clockHourTime;
+    public static float clockHourTime = 10;
 
 	public static Character currentCharacter;
 
