@@ -1,6 +1,6 @@
 /*
- * Moves an object in screen space with the mouse. It keeps the offset taken in BeginDrag, which is
- * refreshed only on even frames, so OnDrag shifts the object by the cursor's motion.
+ * Moves an object in screen space with the mouse. It keeps the offset taken in BeginDrag, so OnDrag
+ * shifts the object by the cursor's motion.
  */
 using UnityEngine;
 
@@ -11,11 +11,8 @@ public class DragWithMouse : MonoBehaviour {
 	float offsetY;
 	public void BeginDrag()
 	{
-		if (Time.frameCount % 2 == 0)
-		{
-			offsetX = transform.position.x - Input.mousePosition.x;
-			offsetY = transform.position.y - Input.mousePosition.y;
-		}
+		offsetX = transform.position.x - Input.mousePosition.x;
+		offsetY = transform.position.y - Input.mousePosition.y;
 	}
 	public void OnDrag()
 	{

@@ -200,7 +200,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void NoteMovesByTheMouseAndTakesItsOffsetOnEvenFramesOnly()
+	public void NoteMovesByTheMouseAndKeepsItsGrabOffsetOnAnyFrame()
 	{
 		Play(1, 1);
 		Run(Time.frameCount % 2 == 0 ? "wait 0" : "wait 0.01");
@@ -209,7 +209,8 @@ public class JobTests
 		Assert.Equal(250, note.position.x);
 		Assert.Equal(120, note.position.y);
 		Run("wait 0.01", "mouse 0 0", "send Note BeginDrag", "mouse 10 10", "send Note OnDrag");
-		Assert.Equal(-40, note.position.x);
+		Assert.Equal(260, note.position.x);
+		Assert.Equal(130, note.position.y);
 	}
 
 	[Fact]
