@@ -8,11 +8,11 @@ using UnityEngine.UI;
 
 public class IntroTextAutoType : MonoBehaviour {
 	Text text;
-	string tempString;
+	string fullText;
 	void Start()
 	{
 		text = gameObject.GetComponent<Text>();
-		tempString = text.text;
+		fullText = text.text;
 		StartCoroutine(AutoType());
 	}
 	
@@ -21,9 +21,9 @@ public class IntroTextAutoType : MonoBehaviour {
         int progress = 0;
         text.text = string.Empty;
 
-        while (progress < tempString.Length)
+        while (progress < fullText.Length)
         {
-            text.text += tempString[progress];
+            text.text += fullText[progress];
             progress++;
             yield return new WaitForSeconds(.025f);
         }
