@@ -27,8 +27,7 @@ public class DragRigidbody : MonoBehaviour
     {
         Util.playerIsGrabbingSomething = true;
         Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 position = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
-        transform.position = position;
+        transform.position = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 
         // Zeroing velocity on every drag frame stops gravity or collisions from building up speed
         // while the object is held.
